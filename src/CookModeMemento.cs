@@ -33,21 +33,21 @@ namespace ChefCommPlus.Memento
             set { _percentPower = value; }
         }
 
-        [XmlAttribute("PercentPower")]
+        [XmlAttribute("PercentPowerPrimary")]
         public int PercentPowerPrimary
         {
             get { return _percentPowerPrimary; }
             set { _percentPowerPrimary = value; }
         }
 
-        [XmlAttribute("PercentPower")]
+        [XmlAttribute("PercentPowerSecondary")]
         public int PercentPowerSecondary
         {
             get { return _percentPowerSecondary; }
             set { _percentPowerSecondary = value; }
         }
 
-        [XmlAttribute("PercentPower")]
+        [XmlAttribute("PercentPowerTerciary")]
         public int PercentPowerTerciary
         {
             get { return _percentPowerTerciary; }

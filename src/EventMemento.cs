@@ -55,21 +55,21 @@ namespace ChefCommPlus.Memento
             set { _percentTime = value; }
         }
 
-        [XmlAttribute("PercentTime")]
+        [XmlAttribute("PercentTimePrimary")]
         public int PercentTimePrimary
         {
             get { return _percentTimePrimary; }
             set { _percentTimePrimary = value; }
         }
 
-        [XmlAttribute("PercentTime")]
+        [XmlAttribute("PercentTimeSecondary")]
         public int PercentTimeSecondary
         {
             get { return _percentTimeSecondary; }
             set { _percentTimeSecondary = value; }
         }
 
-        [XmlAttribute("PercentTime")]
+        [XmlAttribute("PercentTimeTerciary")]
         public int PercentTimeTerciary
         {
             get { return _percentTimeTerciary; }

@@ -89,5 +89,41 @@ namespace ChefCommPlus.Memento.Tests
             Assert.Equal(75, timeCopy.Minutes);
             Assert.Equal(30, timeCopy.Seconds);
         }
+
+        [Fact]
+        public void EventWithCookModesRoundTrips()
+        {
+            EventMemento evt = new EventMemento();
+            evt.PercentTime = 60;
+            evt.PercentTimePrimary = 10;
+            evt.PercentTimeSecondary = 20;
+            evt.PercentTimeTerciary = 30;
+            evt.Instruction = "Bake";
+            evt.InstructionPrimary = "Top";
+            evt.InstructionSecondary = "Middle";
+            evt.InstructionTerciary = "Bottom";
+            CookModeMemento convection = evt.NewCookMode();
+            convection.Type = "Convection";
+            convection.PercentPower = 100;
+            convection.PercentPowerPrimary = 1;
+            convection.PercentPowerSecondary = 2;
+            convection.PercentPowerTerciary = 3;
+            convection.RangeValue = "5";
+            evt.NewCookMode().Type = "Microwave";
+            string xml;
+            EventMemento copy = RoundTrip(evt, out xml);
+
+            Assert.Contains("PercentTime=\"60\"", xml);
+            Assert.Contains("<CookModes>", xml);
+            Assert.Contains("PercentPower=\"100\"", xml);
+            Assert.Equal(new int[] { 60, 10, 20, 30 }, new int[] { copy.PercentTime, copy.PercentTimePrimary, copy.PercentTimeSecondary, copy.PercentTimeTerciary });
+            Assert.Equal(new string[] { "Bake", "Top", "Middle", "Bottom" }, new string[] { copy.Instruction, copy.InstructionPrimary, copy.InstructionSecondary, copy.InstructionTerciary });
+            Assert.Equal(2, copy.CookModes.Count);
+            CookModeMemento mode = copy.CookModes[0];
+            Assert.Equal("Convection", mode.Type);
+            Assert.Equal(new int[] { 100, 1, 2, 3 }, new int[] { mode.PercentPower, mode.PercentPowerPrimary, mode.PercentPowerSecondary, mode.PercentPowerTerciary });
+            Assert.Equal("5", mode.RangeValue);
+            Assert.Equal("Microwave", copy.CookModes[1].Type);
+        }
     }
 }
