@@ -79,19 +79,14 @@ namespace ChefCommPlus.Memento
         public string LastOpenDirectory
         {
             get { return _lastOpenDirectory; }
-            // Setting the open directory also overwrites the export directory, so whichever of
-            // these setters runs last decides LastExportDirectory.
-            set { _lastOpenDirectory = value; _lastExportDirectory = value; }
+            set { _lastOpenDirectory = value; }
         }
 
         [XmlAttribute("LastImportDirectory")]
         public string LastImportDirectory
         {
             get { return _lastImportDirectory; }
-            // Setting the import directory also overwrites the export directory. For example, if
-            // the import directory is set after the export directory, the export value becomes the
-            // import value.
-            set { _lastImportDirectory = value; _lastExportDirectory = value; }
+            set { _lastImportDirectory = value; }
         }
 
         [XmlAttribute("LastExportDirectory")]

@@ -33,16 +33,16 @@ namespace ChefCommPlus.Memento.Tests
         }
 
         [Fact]
-        public void OpenAndImportDirectoriesAlsoSetTheExportDirectory()
+        public void OpenAndImportDirectoriesKeepTheExportDirectory()
         {
             UserPreferenceMemento preferences = new UserPreferenceMemento();
-            preferences.LastOpenDirectory = "open";
-            Assert.Equal("open", preferences.LastExportDirectory);
             preferences.LastExportDirectory = "export";
+            preferences.LastOpenDirectory = "open";
             preferences.LastImportDirectory = "import";
 
             Assert.Equal("open", preferences.LastOpenDirectory);
-            Assert.Equal("import", preferences.LastExportDirectory);
+            Assert.Equal("import", preferences.LastImportDirectory);
+            Assert.Equal("export", preferences.LastExportDirectory);
         }
 
         [Fact]
