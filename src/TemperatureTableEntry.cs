@@ -94,6 +94,11 @@ namespace ChefCommPlus.Memento
                     && _farenheit == rhs._farenheit;
         }
 
+        public override int GetHashCode()
+        {
+            return _tableIndex ^ (_celsius << 10) ^ (_farenheit << 20);
+        }
+
 
         [XmlAttribute("TableIndex")]
         public int TableIndex
