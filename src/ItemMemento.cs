@@ -81,7 +81,7 @@ namespace ChefCommPlus.Memento
         public ItemMemento[] ItemArray
         {
             get { return _items.ToArray(); }
-            set { _items.AddRange((IEnumerable<ItemMemento>)value); }
+            set { _items.AddRange(value); }
         }          
 
         public int IconIndex

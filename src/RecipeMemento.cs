@@ -508,7 +508,7 @@ namespace ChefCommPlus.Memento
         public string[] KeywordsArray
         {
             get { return _keywords.ToArray(); }
-            set { _keywords.AddRange((IEnumerable<string>)value); }
+            set { _keywords.AddRange(value); }
         }    
 
         public string StartingState
@@ -524,7 +524,7 @@ namespace ChefCommPlus.Memento
         public EventMemento[] EventArray
         {
             get { return _events.ToArray(); }
-            set { _events.AddRange((IEnumerable<EventMemento>)value); }
+            set { _events.AddRange(value); }
         }  
     }
 }
